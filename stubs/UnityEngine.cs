@@ -26,6 +26,7 @@ public class Transform
 {
     public Vector3 position;
     public Quaternion rotation;
+
     public void Translate(Vector3 translation, Space relativeTo) => position += translation;
 }
 
@@ -39,6 +40,7 @@ public static class Input
     public static bool pressed, released;
 
     public static bool GetMouseButtonDown(int button) => pressed;
+
     public static bool GetMouseButtonUp(int button) => released;
 }
 
@@ -121,6 +123,7 @@ public class GameObject : Object
     }
 
     public void SetActive(bool value) => activeSelf = value;
+
     public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 }
 
@@ -144,6 +147,7 @@ public class MonoBehaviour : Component
     public IEnumerator routine;
     public float wait, next, rate;
     public string invoke;
+
     public void InvokeRepeating(string methodName, float time, float repeatRate)
         => (invoke, next, rate) = (methodName, time, repeatRate);
 }
