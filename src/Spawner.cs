@@ -10,7 +10,7 @@ public class Spawner : UnityEngine.MonoBehaviour
     {
         // Integer Range excludes its maximum, so both delays are always 1 second. Renaming spawn
         // breaks this string lookup.
-        InvokeRepeating("spawn", (float)UnityEngine.Random.Range(1, 2), (float)UnityEngine.Random.Range(1, 2));
+        InvokeRepeating("spawn", UnityEngine.Random.Range(1, 2), UnityEngine.Random.Range(1, 2));
     }
 
     public virtual void Update()
