@@ -19,17 +19,10 @@ public class Spawner : UnityEngine.MonoBehaviour
 
     public virtual void spawn()
     {
-        float num;
-        // Yields -3, -2, -1 or 0.
-        num = (float)UnityEngine.Random.Range(-3, 1);
         Vector3 position = base.transform.position;
-        float num2;
-        num2 = num;
-        position.y = num2;
-        Vector3 vector3 = position;
-        Vector3 vector;
-        vector = vector3;
-        base.transform.position = vector;
+        // Yields -3, -2, -1 or 0.
+        position.y = UnityEngine.Random.Range(-3, 1);
+        base.transform.position = position;
         UnityEngine.Object.Instantiate(kaktus, base.transform.position, base.transform.rotation);
     }
 }
