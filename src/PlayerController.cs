@@ -50,9 +50,9 @@ public class PlayerController : UnityEngine.MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerEnter(Collider player)
+    public virtual void OnTriggerEnter(Collider other)
     {
-        if (player.tag == "die")
+        if (other.tag == "die")
         {
             // Zero stops scaled movement, Move calls and the repeating spawns.
             Time.timeScale = 0f;
@@ -60,7 +60,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
             isDie = true;
         }
 
-        if (player.tag == "score")
+        if (other.tag == "score")
         {
             ++score;
         }
