@@ -33,7 +33,15 @@ public class Game
                 player.OnTriggerEnter(new Collider { gameObject = new GameObject { tag = line[4..] } });
             }
 
-            (line == "restart" ? loader.onload : line == "quit" ? quitButton.quit : (Action)null)?.Invoke();
+            if (line == "restart")
+            {
+                loader.onload();
+            }
+
+            if (line == "quit")
+            {
+                quitButton.quit();
+            }
 
             Console.WriteLine($"score {player.score_ui.text} height {player.transform.position.y:0.00} time {Time.timeScale:0.000} game over {player.GameOver_UI.activeSelf} kaktus" + string.Concat(UnityEngine.Object.all.OfType<kaktussss>().Where(k => k.gameObject.activeSelf).Select(k => $" {k.transform.position.x:0.0},{k.transform.position.y:0.0}")));
         }
